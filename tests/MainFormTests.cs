@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using SQL_generator;
 using Xunit;
 
 namespace SQL_generator.Tests
