@@ -43,7 +43,7 @@ namespace SQL_generator
 		/// </summary>
 		public void CreateTable(System.Collections.ArrayList collumns, bool savetofile)
 		{
-			string sCreate = "CREATE TABLE " + TABLENAME + " (";
+			string sCreate = "CREATE TABLE `" + TABLENAME.Replace("`","``") + "` (";
             string sData   = "";
 
 			//create Table
@@ -78,7 +78,7 @@ namespace SQL_generator
 		
 		public void InsertInto(System.Collections.ArrayList row)
 		{
-			string sInsert = "INSERT INTO " + TABLENAME + " (";
+			string sInsert = "INSERT INTO `" + TABLENAME.Replace("`","``") + "` (";
 			string sData="";
             
 			for(int i=0;i<(iKolommen);i++)

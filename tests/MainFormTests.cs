@@ -38,9 +38,18 @@ namespace SQL_generator.Tests
 			Generate(Csv("naam;a`b;pad\nJan;O'Brien;C:\\temp\nPiet;x;y\n"), "personen", true);
 			string sql = File.ReadAllText(sUitvoer);
 			Assert.StartsWith("##########################################" + Environment.NewLine + "## Generated with SQL generator!", sql);
-			Assert.Contains("CREATE TABLE personen (`naam` VARCHAR(100),\r\n`a``b` VARCHAR(100),\r\n`pad` VARCHAR(100));", sql);
-			Assert.Contains("INSERT INTO personen (`naam`, `a``b`, `pad`) VALUES('Jan', 'O\\'Brien', 'C:\\\\temp');", sql);
-			Assert.Contains("INSERT INTO personen (`naam`, `a``b`, `pad`) VALUES('Piet', 'x', 'y');", sql);
+			Assert.Contains("CREATE TABLE `personen` (`naam` VARCHAR(100),\r\n`a``b` VARCHAR(100),\r\n`pad` VARCHAR(100));", sql);
+			Assert.Contains("INSERT INTO `personen` (`naam`, `a``b`, `pad`) VALUES('Jan', 'O\\'Brien', 'C:\\\\temp');", sql);
+			Assert.Contains("INSERT INTO `personen` (`naam`, `a``b`, `pad`) VALUES('Piet', 'x', 'y');", sql);
+		}
+
+		[Fact]
+		public void TableNameWithSpaceAndBacktickIsQuoted()
+		{
+			Generate(Csv("a\n1\n"), "mijn `tabel`", true);
+			string sql = File.ReadAllText(sUitvoer);
+			Assert.Contains("CREATE TABLE `mijn ``tabel``` (`a` VARCHAR(100));", sql);
+			Assert.Contains("INSERT INTO `mijn ``tabel``` (`a`) VALUES('1');", sql);
 		}
 
 		[Fact]
@@ -49,7 +58,7 @@ namespace SQL_generator.Tests
 			Generate(Csv("a;b\n1;2\n"), "", false);
 			string sql = File.ReadAllText(sUitvoer);
 			Assert.DoesNotContain("CREATE TABLE", sql);
-			Assert.Contains("INSERT INTO TabelX (`a`, `b`) VALUES('1', '2');", sql);
+			Assert.Contains("INSERT INTO `TabelX` (`a`, `b`) VALUES('1', '2');", sql);
 		}
 
 		[Fact]
