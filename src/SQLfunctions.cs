@@ -29,7 +29,7 @@ namespace SQL_generator
             iRows = rows;
 			SQLFile = new StreamWriter(filename);
             if(table!="")
-            TABLENAME = table;
+            TABLENAME = table.Replace("`","``");
 			SQLFile.WriteLine("##########################################");
 			SQLFile.WriteLine("## Generated with SQL generator!\t##");
 			SQLFile.WriteLine("## By Jan Voorbeeld.\t\t\t##");
@@ -43,7 +43,7 @@ namespace SQL_generator
 		/// </summary>
 		public void CreateTable(System.Collections.ArrayList collumns, bool savetofile)
 		{
-			string sCreate = "CREATE TABLE `" + TABLENAME.Replace("`","``") + "` (";
+			string sCreate = "CREATE TABLE `" + TABLENAME + "` (";
             string sData   = "";
 
 			//create Table
@@ -78,7 +78,7 @@ namespace SQL_generator
 		
 		public void InsertInto(System.Collections.ArrayList row)
 		{
-			string sInsert = "INSERT INTO `" + TABLENAME.Replace("`","``") + "` (";
+			string sInsert = "INSERT INTO `" + TABLENAME + "` (";
 			string sData="";
             
 			for(int i=0;i<(iKolommen);i++)
