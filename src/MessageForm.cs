@@ -3,8 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using SQL_generator;
-
 namespace SQL_generator
 {
 	/// <summary>
